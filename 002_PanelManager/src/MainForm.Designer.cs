@@ -41,6 +41,7 @@ namespace PanelManager
             this.btnIta = new System.Windows.Forms.Button();
             this.lblConnectStatus = new System.Windows.Forms.Label();
             this.btnConnect = new System.Windows.Forms.Button();
+            this.btnEditConfiguration = new System.Windows.Forms.Button();
             this.pnlCommands = new System.Windows.Forms.Panel();
             this.btnLoadConfig = new System.Windows.Forms.Button();
             this.btnSaveConfig = new System.Windows.Forms.Button();
@@ -168,6 +169,7 @@ namespace PanelManager
             this.pnlMain.Controls.Add(this.btnIta);
             this.pnlMain.Controls.Add(this.lblConnectStatus);
             this.pnlMain.Controls.Add(this.btnConnect);
+            this.pnlMain.Controls.Add(this.btnEditConfiguration);
             this.pnlMain.Controls.Add(this.pnlCommands);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(0, 24);
@@ -258,6 +260,19 @@ namespace PanelManager
             this.btnConnect.Text = "Connect to the device";
             this.btnConnect.UseVisualStyleBackColor = true;
             this.btnConnect.Click += new System.EventHandler(this.btnConnect_Click);
+            // 
+            // btnEditConfiguration
+            // 
+            this.btnEditConfiguration.Image = global::PanelManager.Properties.Resources.ToolsIcon;
+            this.btnEditConfiguration.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnEditConfiguration.Location = new System.Drawing.Point(349, 70);
+            this.btnEditConfiguration.Name = "btnEditConfiguration";
+            this.btnEditConfiguration.Padding = new System.Windows.Forms.Padding(10);
+            this.btnEditConfiguration.Size = new System.Drawing.Size(264, 55);
+            this.btnEditConfiguration.TabIndex = 10;
+            this.btnEditConfiguration.Text = "Edit configuration ...";
+            this.btnEditConfiguration.UseVisualStyleBackColor = true;
+            this.btnEditConfiguration.Click += new System.EventHandler(this.btnEditConfiguration_Click);
             // 
             // pnlCommands
             // 
@@ -402,5 +417,6 @@ namespace PanelManager
         private System.Windows.Forms.ToolStripMenuItem tsmiHelp;
         private System.Windows.Forms.Timer TimerSplash;
         private System.Windows.Forms.ComboBox cmb_Porte;
+        private System.Windows.Forms.Button btnEditConfiguration;
     }
 }

@@ -288,6 +288,7 @@ namespace PanelManager
             this.btnWrite.Text = MainForm.LocRM.GetString("strBtnWrite");
             this.btnLoadConfig.Text = MainForm.LocRM.GetString("strBtnLoadConfig");
             this.btnSaveConfig.Text = LocRM.GetString("strBtnSaveConfig");
+            this.btnEditConfiguration.Text = LocRM.GetString("strBtnEditConfig");
             // The same tooltip setup applies to the four command buttons.
             ToolTip ttbtnRead = new ToolTip();
             ToolTip ttbtnWrite = new ToolTip();
@@ -328,6 +329,7 @@ namespace PanelManager
                 pnlCommands.Enabled = false;
                 tsmiLoad.Enabled = false;
                 tsmiSave.Enabled = false;
+                btnEditConfiguration.Enabled = false;
             }
             else
             {
@@ -338,12 +340,14 @@ namespace PanelManager
                     this.btnWrite.Enabled = false;
                     this.btnSaveConfig.Enabled = false;
                     this.tsmiSave.Enabled = false;
+                    this.btnEditConfiguration.Enabled = false;
                 }
                 else
                 {
                     this.btnWrite.Enabled = true;
                     this.btnSaveConfig.Enabled = true;
                     this.tsmiSave.Enabled = true;
+                    this.btnEditConfiguration.Enabled = true;
                 }
             }
         }
