@@ -53,7 +53,7 @@ namespace PanelManager {
 
         public bool WriteConfiguration(string path) {
             bool ret = false;
-            char[] buffer = new char[MainForm.DeviceData.DataLength * 2 + 4];
+            char[] buffer = new char[MainForm.DeviceData.DataLength * 2];
             TextWriter txtWriter = null;
 
             if (MainForm.DeviceData.IsReady) {
