@@ -87,14 +87,7 @@ namespace PanelManager.Tests
 
         public static T Find<T>() where T : Form
         {
-            try
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form is T && !form.IsDisposed)
-                        return (T)form;
-            }
-            catch (InvalidOperationException) { }
-            return null;
+            return Find<T>(form => form is T && !form.IsDisposed);
         }
 
         public static T On<T>(Control control, Func<T> f)
@@ -141,7 +134,7 @@ namespace PanelManager.Tests
 
         public static string Message()
         {
-            Form box = Wait(() => Find<Form>(f => f.GetType().Name == "MessageBoxForm"));
+            Form box = Wait(() => Find<Form>(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
             string text = Get<string>(box, "msgbox_text");
             box.Invoke((MethodInvoker)box.Close);
             return text;
@@ -152,7 +145,7 @@ namespace PanelManager.Tests
             try
             {
                 foreach (Form form in Application.OpenForms)
-                    if (match(form) && form.Visible)
+                    if (match(form))
                         return (T)form;
             }
             catch (InvalidOperationException) { }
