@@ -106,7 +106,7 @@ namespace Zenbeto
                 // Any failure to open or read the file is swallowed. The dictionaries keep
                 // whatever lines were loaded before the failure, and a missing file leaves all
                 // four empty.
-                using (TextReader tRead = new StreamReader(filename, Encoding.UTF7))
+                using (TextReader tRead = new StreamReader(filename, Encoding.UTF8))
                 {
                     string riga = null;
                     while ((riga = tRead.ReadLine()) != null)

@@ -21,22 +21,25 @@ namespace PanelManager {
             bool ret = false;
             int[] data = new int[MainForm.DeviceData.DataLength];
             char[] buffer = new char[MainForm.DeviceData.DataLength*2 + 4];
+            int read = 0;
 
             TextReader txtReader = null;
             try {
                 txtReader = new StreamReader(path);
-                txtReader.Read(buffer, 0, MainForm.DeviceData.DataLength * 2 + 4);
+                read = txtReader.ReadBlock(buffer, 0, MainForm.DeviceData.DataLength * 2 + 4);
             }
             catch (Exception ex) {
                 _lastError = "strUnableReadFile";
                 ret = true;
+                return !ret;
             }
             finally {
                 if (txtReader != null) txtReader.Close();
             }
 
             string type = new string(buffer, 0, 4);
-            if (String.Compare(type, "GW21") != 0) {
+            // A file shorter than the header and its data is not a valid configuration either.
+            if (String.Compare(type, "GW21") != 0 || read != buffer.Length) {
                 _lastError = "strConfigNotValid";
                 ret = true;
             }

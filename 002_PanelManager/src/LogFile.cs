@@ -16,9 +16,8 @@ namespace PanelManager
             // construction time.
             sLogFormat = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString();
 
-            // Month and day are not zero-padded, so 2023-1-12 and 2023-11-2 both give
-            // "2023112.log".
-            sErrorTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + ".log";
+            // Month and day are zero-padded, so 2023-1-12 gives "20230112.log".
+            sErrorTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + ".log";
         }
 
         public void ErrorLog ( String sErrMsg )

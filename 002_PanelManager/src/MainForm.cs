@@ -44,6 +44,19 @@ namespace PanelManager
         /// Updated after each load or save dialog so both dialogs open in the last folder used.
         /// </summary>
         private string DefaultPath = PanelManager.Properties.Settings.Default.Path;
+
+        /// <summary>
+        /// Created once with the form; updateUI only sets their text in the current language.
+        /// </summary>
+        ToolTip ttbtnIta1 = new ToolTip();
+        ToolTip ttbtnEng1 = new ToolTip();
+        ToolTip ttbtnEs1 = new ToolTip();
+        ToolTip ttbtnDe1 = new ToolTip();
+        ToolTip ttbtnFr1 = new ToolTip();
+        ToolTip ttbtnRead = new ToolTip();
+        ToolTip ttbtnWrite = new ToolTip();
+        ToolTip ttbtnSave = new ToolTip();
+        ToolTip ttbtnLoad = new ToolTip();
         #endregion
 
         #region Constructor
@@ -56,6 +69,10 @@ namespace PanelManager
             myApInfo = new Zenbeto.ApplicationInfo();
             myAboutBox.setApInfoObj(myApInfo);
 
+            // The splash shows translated labels, so the saved language is applied before it
+            if (!String.IsNullOrEmpty(this.DefaultLanguage)) {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(this.DefaultLanguage);
+            }
             // Start the Splash screen
             this.DoSplash();
             // The designer sets a 2000 ms interval. The first tick closes the splash and
@@ -243,14 +260,8 @@ namespace PanelManager
                 this.lblConnectStatus.ForeColor = Color.Green;
                 this.lblConnectStatus.Visible = true;    //sempre TRUE
             }
-            // Each call creates new ToolTip objects and binds the current-language text to the
-            // flag buttons. Delays are in milliseconds: shown after 1000, hidden after 5000, and
-            // 500 between buttons.
-            ToolTip ttbtnIta1 = new ToolTip();      
-            ToolTip ttbtnEng1 = new ToolTip();      
-            ToolTip ttbtnEs1 = new ToolTip(); 
-            ToolTip ttbtnDe1 = new ToolTip();
-            ToolTip ttbtnFr1 = new ToolTip();
+            // Each call binds the current-language text to the flag buttons' tooltips. Delays are
+            // in milliseconds: shown after 1000, hidden after 5000, and 500 between buttons.
             ttbtnIta1.AutoPopDelay = 5000;
             ttbtnIta1.InitialDelay = 1000;
             ttbtnIta1.ReshowDelay = 500;
@@ -290,10 +301,6 @@ namespace PanelManager
             this.btnSaveConfig.Text = LocRM.GetString("strBtnSaveConfig");
             this.btnEditConfiguration.Text = LocRM.GetString("strBtnEditConfig");
             // The same tooltip setup applies to the four command buttons.
-            ToolTip ttbtnRead = new ToolTip();
-            ToolTip ttbtnWrite = new ToolTip();
-            ToolTip ttbtnSave = new ToolTip();
-            ToolTip ttbtnLoad = new ToolTip();
 
             ttbtnWrite.AutoPopDelay = 5000;
             ttbtnWrite.InitialDelay = 1000;

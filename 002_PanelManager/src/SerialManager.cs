@@ -91,6 +91,8 @@ namespace PanelManager {
         private bool connectDevice(ComboBox scelta) {
             string[] availablePorts = SerialPort.GetPortNames();
             int current = scelta.SelectedIndex;
+            // No port chosen (a name typed in the box), or the list has lost ports since it was filled
+            if (current < 0 || current >= availablePorts.Length) return false;
             
             try {
                 _serialPort.PortName = availablePorts[current];
@@ -236,6 +238,10 @@ namespace PanelManager {
                     esito = true;
                 }
             }
+            else {
+                _lastError = SerialErrors.Generic;
+                esito = true;
+            }
             return !esito;
         }
 
@@ -263,7 +269,9 @@ namespace PanelManager {
                     esito = true;
                 }
 
-                for (int data = 0; data < 8192; data++) {
+                // Stops at the first write that fails, so a closed or blocked port does not wait
+                // out all 8192 writes.
+                for (int data = 0; data < 8192 && !esito; data++) {
                     // Low nibble first, each nibble plus 48, so 0xA7 becomes '7' then ':'.
                     buffer[0] = (char)((MainForm.DeviceData.Data[data] & 0x0F) + 48);
                     buffer[1] = (char)((MainForm.DeviceData.Data[data] >> 4 & 0x0F) + 48);

@@ -108,7 +108,7 @@ namespace PanelManager.Tests
         }
 
         [Test]
-        public void FileThatIsNotGW21IsRefused()
+        public void FileThatIsNotAWholeGW21IsRefused()
         {
             MainForm.DeviceData.SetData(memoryWith(0, "PUMP"));
             string other = Path.Combine(folder, "other.txt");
@@ -116,6 +116,12 @@ namespace PanelManager.Tests
             FileManager files = App.Get<FileManager>(typeof(MainForm), "fileManager");
 
             Assert.IsFalse(files.ReadConfigurationFile(other));
+            Assert.AreEqual("The file is not a valid configuration.", MainForm.LocRM.GetString(files.LastError));
+            Assert.AreEqual("PUMP\0", Encoding.ASCII.GetString(MainForm.DeviceData.Data, 0, 5));
+
+            string truncated = Path.Combine(folder, "truncated.gw21");
+            File.WriteAllText(truncated, "GW21" + FakePanel.Encode(new byte[4096]));
+            Assert.IsFalse(files.ReadConfigurationFile(truncated));
             Assert.AreEqual("The file is not a valid configuration.", MainForm.LocRM.GetString(files.LastError));
             Assert.AreEqual("PUMP\0", Encoding.ASCII.GetString(MainForm.DeviceData.Data, 0, 5));
         }

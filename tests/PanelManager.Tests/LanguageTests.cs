@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 using Zenbeto;
@@ -15,6 +18,19 @@ namespace PanelManager.Tests
             PanelManager.Properties.Settings.Default.Save();
         }
 
+        /// <summary>
+        /// The texts of every tooltip that shows on the control.
+        /// </summary>
+        static string[] toolTips(Control control)
+        {
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control, null);
+            List<string> texts = new List<string>();
+            foreach (System.Delegate hook in events[typeof(Control).GetField("MouseEnterEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)].GetInvocationList())
+                if (hook.Target is ToolTip)
+                    texts.Add(((ToolTip)hook.Target).GetToolTip(control));
+            return texts.ToArray();
+        }
+
         [Test]
         public void FlagRelabelsTheWindowAndTheAboutBox()
         {
@@ -25,6 +41,7 @@ namespace PanelManager.Tests
             Assert.AreEqual("Modifica configurazione ...", App.Text(form, "btnEditConfiguration"));
             Assert.AreEqual("&Esci", App.On(form, () => App.Get<ToolStripMenuItem>(form, "tsmiExit").Text));
             Assert.AreEqual("Pronto", App.On(form, () => App.Get<ToolStripStatusLabel>(form, "lblStatus").Text));
+            Assert.AreEqual(new[] { "Leggi la configurazione dal dispositivo" }, App.On(form, () => toolTips(App.Get<Control>(form, "btnRead"))));
 
             App.Click(form, "tsmiAbout");
             AboutBox about = App.Find<AboutBox>();

@@ -13,7 +13,7 @@ namespace PanelManager.Tests
         public void DictionaryTranslatesFromItsFileAndGivesTheKeyBackOtherwise()
         {
             string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "Apri;Open;Öffnen", "Chiudi;Close;Schließen;Cerrar;Fermer", "Salva;Save", "Apri;Other;Andere;Otro;Autre" }, System.Text.Encoding.UTF7);
+            File.WriteAllLines(file, new[] { "Apri;Open;Öffnen", "Chiudi;Close;Schließen;Cerrar;Fermer", "Salva;Save", "Apri;Other;Andere;Otro;Autre", "Più;More+;Mehr+;Más+;Plus+" });
             LanguageDictionary words = new LanguageDictionary();
             words.LoadLanguage(file);
             File.Delete(file);
@@ -23,6 +23,7 @@ namespace PanelManager.Tests
             Assert.AreEqual("Schließen", words.GetWord("Chiudi"));
             words.SetDictionary(LanguageDic.Fre);
             Assert.AreEqual("Fermer", words.GetWord("Chiudi"));
+            Assert.AreEqual("Plus+", words.GetWord("Più"));
             // A 3-field line has no Spanish or French, a 2-field line is skipped, the first line for a key wins
             Assert.AreEqual("Apri", words.GetWord("Apri"));
             words.SetDictionary(LanguageDic.Eng);

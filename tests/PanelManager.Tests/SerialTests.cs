@@ -84,10 +84,13 @@ namespace PanelManager.Tests
             App.Click(form, "btnConnect");
             Assert.AreEqual("Connect to the device", App.Text(form, "btnConnect"));
             Assert.IsFalse(App.On(form, () => status.Visible || App.Get<Panel>(form, "pnlCommands").Enabled));
+            SerialManager serial = App.Get<SerialManager>(typeof(MainForm), "serialManager");
+            Assert.IsFalse(serial.ReadConfiguration());
+            Assert.AreEqual(SerialErrors.Generic, serial.LastError);
         }
 
         [Test]
-        public void PortWithNoPanelIsNotFoundAfterThreeTries()
+        public void PortWithNoPanelOrNoPortIsNotFound()
         {
             int tries = 0;
             using (new FakePanel(FakeLink, rx => { tries = rx.Length; return null; }))
@@ -100,6 +103,11 @@ namespace PanelManager.Tests
             Assert.AreEqual(Color.Red, App.On(form, () => status.ForeColor));
             Assert.IsTrue(App.On(form, () => status.Visible));
             Assert.AreEqual(3, tries);
+
+            // No port chosen, as when a name is typed in the box
+            App.On(form, () => App.Get<ComboBox>(form, "cmb_Porte").SelectedIndex = -1);
+            App.Click(form, "btnConnect");
+            Assert.AreEqual("Device not found", App.Text(form, "lblConnectStatus"));
         }
 
         [Test]
