@@ -52,7 +52,13 @@ namespace PanelManager.Tests
                 if (reply != null)
                 {
                     byte[] bytes = Encoding.ASCII.GetBytes(reply);
-                    write(master, bytes, (IntPtr)bytes.Length);
+                    // A write that a signal (Mono's garbage collector) interrupts sends only a part
+                    for (int sent = 0; sent < bytes.Length; )
+                    {
+                        byte[] rest = new byte[bytes.Length - sent];
+                        Array.Copy(bytes, sent, rest, 0, rest.Length);
+                        sent += Math.Max(0, write(master, rest, (IntPtr)rest.Length));
+                    }
                     received.Length = 0;
                 }
             }
