@@ -14,7 +14,7 @@ namespace Zenbeto
     public static class Assembly
     {
         // Return the entry assembly.
-        private static System.Reflection.Assembly GetCallingAssembly()
+        private static System.Reflection.Assembly GetEntryAssembly()
         {
             // The entry executable's assembly, not the caller's, so a library reading these
             // properties still gets the application's attributes. Names are fully qualified
@@ -27,7 +27,7 @@ namespace Zenbeto
         {
             get
             {
-                object[] attributes = GetCallingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
+                object[] attributes = GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
 
                 if (attributes.Length > 0)
                 {
@@ -37,7 +37,7 @@ namespace Zenbeto
                         return titleAttribute.Title;
                     }
                 }
-                return Path.GetFileNameWithoutExtension(GetCallingAssembly().CodeBase);
+                return Path.GetFileNameWithoutExtension(GetEntryAssembly().CodeBase);
             }
         }
         // Property that returns the AssemblyVersion
@@ -45,7 +45,7 @@ namespace Zenbeto
         {
             get
             {
-                return GetCallingAssembly().GetName().Version.ToString();
+                return GetEntryAssembly().GetName().Version.ToString();
             }
         }
         // Property that returns AssemblyDescription
@@ -53,7 +53,7 @@ namespace Zenbeto
         {
             get
             {
-                object[] attributes = GetCallingAssembly().GetCustomAttributes(
+                object[] attributes = GetEntryAssembly().GetCustomAttributes(
                             typeof(AssemblyDescriptionAttribute), false);
 
                 if (attributes.Length > 0)
@@ -73,7 +73,7 @@ namespace Zenbeto
         {
             get
             {
-                object[] attributes = GetCallingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+                object[] attributes = GetEntryAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
 
                 if (attributes.Length == 0)
                 {
@@ -88,7 +88,7 @@ namespace Zenbeto
         {
             get
             {
-                object[] attributes = GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
+                object[] attributes = GetEntryAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
 
                 if (attributes.Length == 0)
                 {
@@ -103,7 +103,7 @@ namespace Zenbeto
         {
             get
             {
-                object[] attributes = GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
+                object[] attributes = GetEntryAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
 
                 if (attributes.Length == 0)
                 {
