@@ -7,23 +7,23 @@ namespace PanelManager
     class LogFile
     {
         //Member variable to hold the value.
-        String sLogFormat;
-        String sErrorTime;
+        String sTimeStamp;
+        String sFileName;
 
         public LogFile()
         {
             // Timestamp is captured once here, so every entry from this instance repeats the
             // construction time.
-            sLogFormat = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString();
+            sTimeStamp = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 
             // Month and day are zero-padded, so 2023-1-12 gives "20230112.log".
-            sErrorTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + ".log";
+            sFileName = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + ".log";
         }
 
         public void ErrorLog ( String sErrMsg )
         {
-            StreamWriter sw=  new StreamWriter(sErrorTime, true);
-            sw.WriteLine(sLogFormat);
+            StreamWriter sw=  new StreamWriter(sFileName, true);
+            sw.WriteLine(sTimeStamp);
             sw.WriteLine(sErrMsg);
             sw.WriteLine("--------------------------------------------------");
             sw.Flush();
