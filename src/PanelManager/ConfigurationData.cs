@@ -35,8 +35,7 @@ namespace PanelManager
 		{
 			if (data.Length != DATALENGTH)
 			{
-				Exception ex = new Exception("Data has a wrong size");
-				throw ex;
+				throw new Exception("Data has a wrong size");
 			}
 			for (int i=0; i<DATALENGTH; i++)
 				_data[i] = (byte)data[i];
@@ -51,8 +50,7 @@ namespace PanelManager
 		{
 			if (data.Length != DATALENGTH)
 			{
-				Exception ex = new Exception("Data has a wrong size");
-				throw ex;
+				throw new Exception("Data has a wrong size");
 			}
 			for (int i=0; i<DATALENGTH; i++)
 				_data[i] = (byte)data[i];
