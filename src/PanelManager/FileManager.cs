@@ -26,7 +26,7 @@ namespace PanelManager {
             TextReader txtReader = null;
             try {
                 txtReader = new StreamReader(path);
-                read = txtReader.ReadBlock(buffer, 0, MainForm.DeviceData.DataLength * 2 + 4);
+                read = txtReader.ReadBlock(buffer, 0, buffer.Length);
             }
             catch (Exception ex) {
                 _lastError = "strUnableReadFile";
@@ -47,7 +47,7 @@ namespace PanelManager {
                 // The 4-character header fills the first two character pairs, so i starts at 2.
                 // For example, i = 2 reads buffer[4] and buffer[5] into data[0].
                 for (int i = 2; i < MainForm.DeviceData.DataLength + 2; i++) {
-                    data[i-2] = ((int)buffer[i * 2] - 48) + ((int)buffer[i * 2 + 1] - 48) * 16;
+                    data[i-2] = (buffer[i * 2] - 48) + (buffer[i * 2 + 1] - 48) * 16;
                 }
                 MainForm.DeviceData.SetData(data);
             }
