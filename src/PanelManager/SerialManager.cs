@@ -103,7 +103,7 @@ namespace PanelManager {
             }
             catch (Exception ex) {
                 LogFile log = new LogFile();
-                string sMsg = "Portname: " + _serialPort.PortName.ToString() + "\r\n";
+                string sMsg = "Portname: " + _serialPort.PortName + "\r\n";
                 sMsg += "Current: " + availablePorts[current] + "\r\n";
                 sMsg += "Total: " + availablePorts.Length.ToString() + "\r\n";
                 sMsg += ex.Message + "\r\n\r\n";
@@ -118,8 +118,7 @@ namespace PanelManager {
             }
 
             // Invio evento verso la Main Form per aggiornare la semaforo
-            StepProgressEventArgs sp = new StepProgressEventArgs(availablePorts.Length, current);
-            OnEventStepProgress(sp);
+            OnEventStepProgress(new StepProgressEventArgs(availablePorts.Length, current));
 
             // Gives the panel time to answer the '~' before the 1 s read timeout applies.
             Thread.Sleep(ritardoPerSerialiVeloci);
@@ -174,7 +173,7 @@ namespace PanelManager {
             bool esito = false;
             int read = 0;
             int timeout_try = 0;
-            int[] data = new int[8192];
+            int[] data = new int[MainForm.DeviceData.DataLength];
             
             if (_serialPort.IsOpen) {
                 _serialPort.Write("?");
@@ -182,12 +181,11 @@ namespace PanelManager {
 
                 // Five read timeouts in total, not five in a row, abort the transfer. With a 1 s
                 // timeout that is about 5 s of silence.
-                while (read != 16384 && timeout_try < 5) {
+                while (read != _rxBuffer.Length && timeout_try < 5) {
                     try {
-                        read += _serialPort.Read(_rxBuffer, read, 16384 - read);
+                        read += _serialPort.Read(_rxBuffer, read, _rxBuffer.Length - read);
                         // Invio evento verso la Main Form per aggiornare la semaforo
-                        StepProgressEventArgs sp = new StepProgressEventArgs(16384, read);
-                        OnEventStepProgress(sp);
+                        OnEventStepProgress(new StepProgressEventArgs(_rxBuffer.Length, read));
                     }
                     catch (TimeoutException tex) {
                         timeout_try++;
@@ -196,29 +194,29 @@ namespace PanelManager {
                 if (timeout_try < 5) {
                     Thread.Sleep(ritardoPerSerialiVeloci);
                     try {
-                        _serialPort.Read(_rxCrc, 0, 8);
+                        _serialPort.Read(_rxCrc, 0, _rxCrc.Length);
                         int crc = 0;
                         // The checksum is the plain sum of the 8192 decoded bytes, at most 8192 ×
                         // 255 = 2,088,960, which fits in an int.
-                        for (int i = 0; i < 16384; i += 2) {
-                            crc += ((int)_rxBuffer[i] - 48) + ((int)_rxBuffer[i + 1] - 48) * 16;
+                        for (int i = 0; i < _rxBuffer.Length; i += 2) {
+                            crc += (_rxBuffer[i] - 48) + (_rxBuffer[i + 1] - 48) * 16;
                         }
                         // Each byte comes as two characters, low nibble first, each offset from
                         // '0' (48). Characters 0-1 give the lowest checksum byte and characters
                         // 2-3 give the next one.
-                        int dev_crc = (((int)_rxCrc[0]) - 48) + (((int)_rxCrc[1]) - 48) * 16;
-                        dev_crc += ((((int)_rxCrc[2]) - 48) + (((int)_rxCrc[3] - 48)) * 16) * 256;
-                        dev_crc += ((((int)_rxCrc[4]) - 48) + (((int)_rxCrc[5] - 48)) * 16) * 256 * 256;
-                        dev_crc += ((((int)_rxCrc[6]) - 48) + (((int)_rxCrc[7] - 48)) * 16) * 256 * 256;
+                        int dev_crc = (_rxCrc[0] - 48) + (_rxCrc[1] - 48) * 16;
+                        dev_crc += ((_rxCrc[2] - 48) + (_rxCrc[3] - 48) * 16) * 256;
+                        dev_crc += ((_rxCrc[4] - 48) + (_rxCrc[5] - 48) * 16) * 256 * 256;
+                        dev_crc += ((_rxCrc[6] - 48) + (_rxCrc[7] - 48) * 16) * 256 * 256;
                         if (crc != dev_crc) {
                             _lastError = SerialErrors.CRCError;
                             esito = true;
                         }
                         else {
-                            for (int i = 0; i < 8192; i++) {
+                            for (int i = 0; i < MainForm.DeviceData.DataLength; i++) {
                                 // Example: the characters '7' and ':' decode to 7 + 10 × 16 = 167
                                 // (0xA7).
-                                data[i] = ((int)_rxBuffer[i * 2] - 48) + ((int)_rxBuffer[i * 2 + 1] - 48) * 16;
+                                data[i] = (_rxBuffer[i * 2] - 48) + (_rxBuffer[i * 2 + 1] - 48) * 16;
                             }
 
                             MainForm.DeviceData.SetData(data);
@@ -271,7 +269,7 @@ namespace PanelManager {
 
                 // Stops at the first write that fails, so a closed or blocked port does not wait
                 // out all 8192 writes.
-                for (int data = 0; data < 8192 && !esito; data++) {
+                for (int data = 0; data < MainForm.DeviceData.DataLength && !esito; data++) {
                     // Low nibble first, each nibble plus 48, so 0xA7 becomes '7' then ':'.
                     buffer[0] = (char)((MainForm.DeviceData.Data[data] & 0x0F) + 48);
                     buffer[1] = (char)((MainForm.DeviceData.Data[data] >> 4 & 0x0F) + 48);
@@ -288,8 +286,7 @@ namespace PanelManager {
                     }
                     crc += MainForm.DeviceData.Data[data];
                     // Reports the index just sent, so the last report is 8191 of 8192.
-                    StepProgressEventArgs sep = new StepProgressEventArgs(8192, data);
-                    OnEventStepProgress(sep);
+                    OnEventStepProgress(new StepProgressEventArgs(MainForm.DeviceData.DataLength, data));
                 }
                 // The checksum goes out least significant byte first, as 4 bytes of two characters
                 // each.
@@ -312,8 +309,7 @@ namespace PanelManager {
                 Thread.Sleep(ritardoPerSerialiVeloci);
 
                 try {
-                    int byteRead = 0;
-                    byteRead = _serialPort.Read(_rxBuffer, 0, 2);
+                    int byteRead = _serialPort.Read(_rxBuffer, 0, 2);
                     string strAck = new string(_rxBuffer, 0, 2);
 
                     // A short read or any reply other than "OO" counts as not acknowledged.
