@@ -18,7 +18,7 @@ namespace PanelManager {
         }
 
         public bool ReadConfigurationFile(string path) {
-            bool ret = false;
+            bool failed = false;
             int[] data = new int[MainForm.DeviceData.DataLength];
             char[] buffer = new char[MainForm.DeviceData.DataLength*2 + 4];
             int read = 0;
@@ -30,8 +30,8 @@ namespace PanelManager {
             }
             catch (Exception ex) {
                 _lastError = "strUnableReadFile";
-                ret = true;
-                return !ret;
+                failed = true;
+                return !failed;
             }
             finally {
                 if (txtReader != null) txtReader.Close();
@@ -41,7 +41,7 @@ namespace PanelManager {
             // A file shorter than the header and its data is not a valid configuration either.
             if (String.Compare(type, "GW21") != 0 || read != buffer.Length) {
                 _lastError = "strConfigNotValid";
-                ret = true;
+                failed = true;
             }
             else {
                 // The 4-character header fills the first two character pairs, so i starts at 2.
@@ -51,11 +51,11 @@ namespace PanelManager {
                 }
                 MainForm.DeviceData.SetData(data);
             }
-            return !ret;
+            return !failed;
         }
 
         public bool WriteConfiguration(string path) {
-            bool ret = false;
+            bool failed = false;
             char[] buffer = new char[MainForm.DeviceData.DataLength * 2];
             TextWriter txtWriter = null;
 
@@ -71,7 +71,7 @@ namespace PanelManager {
                 }
                 catch (Exception ex) {
                     _lastError = "strErrorWriteFile";
-                    ret = true;
+                    failed = true;
                 }
                 finally {
                     if (txtWriter != null) txtWriter.Close();
@@ -79,10 +79,10 @@ namespace PanelManager {
             }
             else {
                 _lastError = "strUnableWriteFile";
-                ret = true;
+                failed = true;
             }
 
-            return !ret;
+            return !failed;
         }
     }
 }

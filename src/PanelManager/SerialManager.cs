@@ -170,7 +170,7 @@ namespace PanelManager {
         /// Returns true on success. On a checksum mismatch DeviceData keeps its previous contents.
         /// </summary>
         public bool ReadConfiguration() {
-            bool esito = false;
+            bool failed = false;
             int read = 0;
             int timeout_try = 0;
             int[] data = new int[MainForm.DeviceData.DataLength];
@@ -210,7 +210,7 @@ namespace PanelManager {
                         dev_crc += ((_rxCrc[6] - 48) + (_rxCrc[7] - 48) * 16) * 256 * 256;
                         if (crc != dev_crc) {
                             _lastError = SerialErrors.CRCError;
-                            esito = true;
+                            failed = true;
                         }
                         else {
                             for (int i = 0; i < MainForm.DeviceData.DataLength; i++) {
@@ -224,23 +224,23 @@ namespace PanelManager {
                     }
                     catch (TimeoutException tex) {
                         _lastError = SerialErrors.Timeout;
-                        esito = true;
+                        failed = true;
                     }
                     catch (Exception ex) {
                         _lastError = SerialErrors.Generic;
-                        esito = true;
+                        failed = true;
                     }
                 }
                 else {
                     _lastError = SerialErrors.Timeout;
-                    esito = true;
+                    failed = true;
                 }
             }
             else {
                 _lastError = SerialErrors.Generic;
-                esito = true;
+                failed = true;
             }
-            return !esito;
+            return !failed;
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace PanelManager {
         /// and the panel must answer "OO". Fails with NoConfiguration when DeviceData is not ready.
         /// </summary>
         public bool WriteConfiguration() {
-            bool esito = false;
+            bool failed = false;
             int crc = 0;
             char[] buffer = new char[2];
 
@@ -260,16 +260,16 @@ namespace PanelManager {
                 }
                 catch (TimeoutException tex) {
                     _lastError = SerialErrors.Timeout;
-                    esito = true;
+                    failed = true;
                 }
                 catch (Exception ex) {
                     _lastError = SerialErrors.Generic;
-                    esito = true;
+                    failed = true;
                 }
 
                 // Stops at the first write that fails, so a closed or blocked port does not wait
                 // out all 8192 writes.
-                for (int data = 0; data < MainForm.DeviceData.DataLength && !esito; data++) {
+                for (int data = 0; data < MainForm.DeviceData.DataLength && !failed; data++) {
                     // Low nibble first, each nibble plus 48, so 0xA7 becomes '7' then ':'.
                     buffer[0] = (char)((MainForm.DeviceData.Data[data] & 0x0F) + 48);
                     buffer[1] = (char)((MainForm.DeviceData.Data[data] >> 4 & 0x0F) + 48);
@@ -278,11 +278,11 @@ namespace PanelManager {
                     }
                     catch (TimeoutException tex) {
                         _lastError = SerialErrors.Timeout;
-                        esito = true;
+                        failed = true;
                     }
                     catch (Exception ex) {
                         _lastError = SerialErrors.Generic;
-                        esito = true;
+                        failed = true;
                     }
                     crc += MainForm.DeviceData.Data[data];
                     // Reports the index just sent, so the last report is 8191 of 8192.
@@ -298,11 +298,11 @@ namespace PanelManager {
                     }
                     catch (TimeoutException tex) {
                         _lastError = SerialErrors.Timeout;
-                        esito = true;
+                        failed = true;
                     }
                     catch (Exception ex) {
                         _lastError = SerialErrors.Generic;
-                        esito = true;
+                        failed = true;
                     }
                     crc = (crc >> 8);
                 }
@@ -315,18 +315,18 @@ namespace PanelManager {
                     // A short read or any reply other than "OO" counts as not acknowledged.
                     if (byteRead != 2 || String.Compare("OO", strAck) != 0) {
                         _lastError = SerialErrors.NotAck;
-                        esito = true;
+                        failed = true;
                     }
                 }
                 catch (TimeoutException tex) {
                     _lastError = SerialErrors.Timeout;
-                    esito = true;
+                    failed = true;
                 }
                 catch (Exception ex) {
                     _lastError = SerialErrors.Generic;
-                    esito = true;
+                    failed = true;
                 }
-                return !esito;
+                return !failed;
             }
             else {
                 _lastError = SerialErrors.NoConfiguration;
