@@ -48,11 +48,11 @@ namespace PanelManager
         /// <summary>
         /// Created once with the form; updateUI only sets their text in the current language.
         /// </summary>
-        ToolTip ttbtnIta1 = new ToolTip();
-        ToolTip ttbtnEng1 = new ToolTip();
-        ToolTip ttbtnEs1 = new ToolTip();
-        ToolTip ttbtnDe1 = new ToolTip();
-        ToolTip ttbtnFr1 = new ToolTip();
+        ToolTip ttbtnIta = new ToolTip();
+        ToolTip ttbtnEng = new ToolTip();
+        ToolTip ttbtnEs = new ToolTip();
+        ToolTip ttbtnDe = new ToolTip();
+        ToolTip ttbtnFr = new ToolTip();
         ToolTip ttbtnRead = new ToolTip();
         ToolTip ttbtnWrite = new ToolTip();
         ToolTip ttbtnSave = new ToolTip();
@@ -262,31 +262,31 @@ namespace PanelManager
             }
             // Each call binds the current-language text to the flag buttons' tooltips. Delays are
             // in milliseconds: shown after 1000, hidden after 5000, and 500 between buttons.
-            ttbtnIta1.AutoPopDelay = 5000;
-            ttbtnIta1.InitialDelay = 1000;
-            ttbtnIta1.ReshowDelay = 500;
-            ttbtnIta1.ShowAlways = true;
-            ttbtnIta1.SetToolTip(this.btnIta, MainForm.LocRM.GetString("strItFlag"));
-            ttbtnEng1.AutoPopDelay = 5000;
-            ttbtnEng1.InitialDelay = 1000;
-            ttbtnEng1.ReshowDelay = 500;
-            ttbtnEng1.ShowAlways = true;
-            ttbtnEng1.SetToolTip(this.btnEng, MainForm.LocRM.GetString("strEnFlag"));
-            ttbtnEs1.AutoPopDelay = 5000;
-            ttbtnEs1.InitialDelay = 1000;
-            ttbtnEs1.ReshowDelay = 500;
-            ttbtnEs1.ShowAlways = true;
-            ttbtnEs1.SetToolTip(this.btnEs, MainForm.LocRM.GetString("strEsFlag"));
-            ttbtnDe1.AutoPopDelay = 5000;
-            ttbtnDe1.InitialDelay = 1000;
-            ttbtnDe1.ReshowDelay = 500;
-            ttbtnDe1.ShowAlways = true;
-            ttbtnDe1.SetToolTip(this.btnDe, MainForm.LocRM.GetString("strDeFlag"));
-            ttbtnFr1.AutoPopDelay = 5000;
-            ttbtnFr1.InitialDelay = 1000;
-            ttbtnFr1.ReshowDelay = 500;
-            ttbtnFr1.ShowAlways = true;
-            ttbtnFr1.SetToolTip(this.btnFr, MainForm.LocRM.GetString("strFrFlag"));
+            ttbtnIta.AutoPopDelay = 5000;
+            ttbtnIta.InitialDelay = 1000;
+            ttbtnIta.ReshowDelay = 500;
+            ttbtnIta.ShowAlways = true;
+            ttbtnIta.SetToolTip(this.btnIta, MainForm.LocRM.GetString("strItFlag"));
+            ttbtnEng.AutoPopDelay = 5000;
+            ttbtnEng.InitialDelay = 1000;
+            ttbtnEng.ReshowDelay = 500;
+            ttbtnEng.ShowAlways = true;
+            ttbtnEng.SetToolTip(this.btnEng, MainForm.LocRM.GetString("strEnFlag"));
+            ttbtnEs.AutoPopDelay = 5000;
+            ttbtnEs.InitialDelay = 1000;
+            ttbtnEs.ReshowDelay = 500;
+            ttbtnEs.ShowAlways = true;
+            ttbtnEs.SetToolTip(this.btnEs, MainForm.LocRM.GetString("strEsFlag"));
+            ttbtnDe.AutoPopDelay = 5000;
+            ttbtnDe.InitialDelay = 1000;
+            ttbtnDe.ReshowDelay = 500;
+            ttbtnDe.ShowAlways = true;
+            ttbtnDe.SetToolTip(this.btnDe, MainForm.LocRM.GetString("strDeFlag"));
+            ttbtnFr.AutoPopDelay = 5000;
+            ttbtnFr.InitialDelay = 1000;
+            ttbtnFr.ReshowDelay = 500;
+            ttbtnFr.ShowAlways = true;
+            ttbtnFr.SetToolTip(this.btnFr, MainForm.LocRM.GetString("strFrFlag"));
 
             this.tsmiAbout.Text = LocRM.GetString("strTsmiAbout");
             this.tsmiExit.Text = LocRM.GetString("strTsmiExit");
